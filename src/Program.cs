@@ -10,14 +10,14 @@ namespace Application1
             Console.WriteLine("\n***************************************************************\n\n\n\n");
             Console.Write("Please enter a date in the followng format (dd/mm/yyyy):- ");
 
-            string str = Console.ReadLine();
-            char[] ctr = new char[28];
+            string input = Console.ReadLine();
+            char[] buffer = new char[28];
             string datestr = "";
 
             try { 
             // Parsing uses the invariant culture, but ToLongDateString formats with the current
             // culture, so the output length depends on the machine's settings.
-            datestr = DateTime.ParseExact(str, "d/M/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToLongDateString();
+            datestr = DateTime.ParseExact(input, "d/M/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToLongDateString();
 
             }
             catch (Exception)
@@ -34,7 +34,7 @@ namespace Application1
                 {
                     // Any written-out date over 28 characters throws IndexOutOfRangeException
                     // here, so control jumps to the catch and datestr is never printed.
-                    ctr[i] = datestr[i];
+                    buffer[i] = datestr[i];
                 }
 
                 Console.WriteLine(datestr);
